@@ -14,9 +14,8 @@ public class Coin : MonoBehaviour
 	{
 		// Yaw follows time wrapped to one second, giving one full turn per second; for example,
 		// time 2.25 gives 90 degrees.
-		float num = Mathf.Repeat(Time.time, 1f) * 360f;
 		Vector3 eulerAngles = base.transform.eulerAngles;
-		eulerAngles.y = num;
+		eulerAngles.y = Mathf.Repeat(Time.time, 1f) * 360f;
 		base.transform.eulerAngles = eulerAngles;
 	}
 
