@@ -11,7 +11,7 @@ public class GameOverController : MonoBehaviour
 
 	private GameObject[] coins;
 
-	private bool flag;
+	private bool isGameOver;
 
 	public GameOverController()
 	{
@@ -20,7 +20,7 @@ public class GameOverController : MonoBehaviour
 	public virtual void Start()
 	{
 		text.enabled = false;
-		flag = false;
+		isGameOver = false;
 	}
 
 	public virtual void GameOver()
@@ -28,7 +28,7 @@ public class GameOverController : MonoBehaviour
 		text.enabled = true;
 		// Removing the coins stops the score from rising after the game is over.
 		CoinDestroy();
-		flag = true;
+		isGameOver = true;
 	}
 
 	public virtual void CoinDestroy()
@@ -43,13 +43,12 @@ public class GameOverController : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// The Retry button is drawn only after GameOver has set the flag. OnGUI can run several
 		// times per frame.
-		if (this.flag == flag && GUI.Button(new Rect(100f, 100f, 100f, 100f), "Retry"))
+		if (isGameOver && GUI.Button(new Rect(100f, 100f, 100f, 100f), "Retry"))
 		{
 			Application.LoadLevel(Application.loadedLevel);
-			this.flag = false;
+			isGameOver = false;
 		}
 	}
 
