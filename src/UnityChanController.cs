@@ -8,7 +8,7 @@ public class UnityChanController : MonoBehaviour
 
 	private float velocity;
 
-	private Vector3 direction;
+	private Vector3 lastPosition;
 
 	private Animator anim;
 
@@ -21,15 +21,15 @@ public class UnityChanController : MonoBehaviour
 		agent = (NavMeshAgent)GetComponent(typeof(NavMeshAgent));
 		anim = (Animator)GetComponent(typeof(Animator));
 		// Seeding the previous position makes the first frame's speed zero.
-		direction = base.transform.position;
+		lastPosition = base.transform.position;
 	}
 
 	public virtual void Update()
 	{
 		// Speed is the distance moved since the last frame divided by that frame's time; for
 		// example, 0.1 units in 0.02 s gives 5 units/s.
-		velocity = (base.transform.position - direction).magnitude / Time.deltaTime;
-		direction = base.transform.position;
+		velocity = (base.transform.position - lastPosition).magnitude / Time.deltaTime;
+		lastPosition = base.transform.position;
 		if (Input.GetMouseButtonDown(0))
 		{
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
