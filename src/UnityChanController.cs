@@ -33,7 +33,7 @@ public class UnityChanController : MonoBehaviour
 		if (Input.GetMouseButtonDown(0))
 		{
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			RaycastHit hitInfo = default(RaycastHit);
+			RaycastHit hitInfo;
 			// A click that hits no collider leaves the current destination unchanged.
 			if (Physics.Raycast(ray, out hitInfo))
 			{
