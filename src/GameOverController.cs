@@ -2,7 +2,6 @@ using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 [Serializable]
 public class GameOverController : MonoBehaviour
@@ -35,7 +34,7 @@ public class GameOverController : MonoBehaviour
 	{
 		// This only finds active objects tagged "Coin" at the moment of the call.
 		coins = GameObject.FindGameObjectsWithTag("Coin");
-		for (int i = 0; i < Extensions.get_length((Array)(object)coins); i++)
+		for (int i = 0; i < coins.Length; i++)
 		{
 			UnityEngine.Object.Destroy(coins[i]);
 		}

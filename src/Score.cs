@@ -2,7 +2,6 @@ using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 [Serializable]
 public class Score : MonoBehaviour
@@ -57,7 +56,7 @@ public class Score : MonoBehaviour
 	public virtual void EnemyDestroy()
 	{
 		enemies = GameObject.FindGameObjectsWithTag("Enemy");
-		for (int i = 0; i < Extensions.get_length((Array)(object)enemies); i++)
+		for (int i = 0; i < enemies.Length; i++)
 		{
 			UnityEngine.Object.Destroy(enemies[i]);
 		}

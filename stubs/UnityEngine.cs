@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine and the UnityScript/Boo names that src/ imports: only what src/ and the host call.
+// A plain stand-in for the Unity engine and the Boo names that src/ imports: only what src/ and the host call.
 using System;
 using System.Collections.Generic;
 
@@ -147,11 +147,3 @@ namespace UnityEngine.UI
 }
 
 namespace Boo.Lang.Runtime { }
-
-namespace UnityScript.Lang
-{
-	public static class Extensions
-	{
-		public static int get_length(Array array) => array.Length;
-	}
-}
