@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine and the Boo names that src/ imports: only what src/ and the host call.
+// A plain stand-in for the Unity engine: only what src/ and the host call.
 using System;
 using System.Collections.Generic;
 
@@ -145,5 +145,3 @@ namespace UnityEngine.UI
 		public string text;
 	}
 }
-
-namespace Boo.Lang.Runtime { }
